@@ -136,6 +136,10 @@ namespace vgServicesInterfaces
         clsStatsDialerCampaign stats_dialer_campaign_PARAM_idname(string sCampaignName);
 
         [OperationContract]
+        [WebInvoke(Method = "GET", BodyStyle = WebMessageBodyStyle.Bare, ResponseFormat = WebMessageFormat.Json, UriTemplate = "/dialer/campaign/group/live")]
+        List<clsStatsDialerCampaign> reports_v1_dialer_campaign_LIVE();
+
+        [OperationContract]
         [WebInvoke(Method = "GET", BodyStyle = WebMessageBodyStyle.Bare, ResponseFormat = WebMessageFormat.Json, UriTemplate = "/dialer/campaign/{sCampaignName}/{sTimeRange}")]
         List<clsStatsDialerCampaign> stats_dialer_campaign_PARAM_idname_time(string sCampaignName, string sTimeRange);
 
@@ -150,10 +154,6 @@ namespace vgServicesInterfaces
         [OperationContract]
         [WebInvoke(Method = "GET", BodyStyle = WebMessageBodyStyle.Bare, ResponseFormat = WebMessageFormat.Json, UriTemplate = "/dialer/campaign/{sCampaignName}/{sTimeRange}/pdf")]
         Stream reports_v1_dialer_campaign_PARAM_idname_time_PDF(string sCampaignName, string sTimeRange);
-
-        [OperationContract]
-        [WebInvoke(Method = "GET", BodyStyle = WebMessageBodyStyle.Bare, ResponseFormat = WebMessageFormat.Json, UriTemplate = "/dialer/campaign/group/live")]
-        List<clsStatsDialerCampaign> reports_v1_dialer_campaign_LIVE();
 
         [OperationContract]
         [WebInvoke(Method = "GET", BodyStyle = WebMessageBodyStyle.Bare, ResponseFormat = WebMessageFormat.Json, UriTemplate = "/dialer/engine/live")]
