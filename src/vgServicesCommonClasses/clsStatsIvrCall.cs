@@ -74,7 +74,7 @@ namespace vgServicesInterfaces
             {
                 dtStart_internal = (string.IsNullOrEmpty(datetime_start)) ? (DateTime?)null : DateTime.Parse(this.datetime_start);
             }
-            catch (FormatException ex)
+            catch (FormatException)
             {
                  dtStart_internal = null;
             }
